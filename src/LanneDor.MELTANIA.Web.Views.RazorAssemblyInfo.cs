@@ -1,2 +1,10 @@
 using Microsoft.AspNetCore.Razor.Hosting;
-[assembly: Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_Transaction_RemittancePayment), "default", "/Views/Transaction/RemittancePayment.cshtml")]
+[assembly: Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_Transaction_RemittancePayment), "mvc.1.0.razor-page", "/Views/Transaction/RemittancePayment.cshtml")]
+[assembly: RazorCompiledItemAttribute(typeof(AspNetCore.Views_Transaction_EditRemittancePayment), "mvc.1.0.razor-page", "/Views/Transaction/EditRemittancePayment.cshtml")]
+[assembly: RazorCompiledItemAttribute(typeof(AspNetCore.Views_Transaction_EditBorrowingPayment), "mvc.1.0.razor-page", "/Views/Transaction/EditBorrowingPayment.cshtml")]
+[assembly: RazorCompiledItemAttribute(typeof(AspNetCore.Views_Transaction_EditInvoice), "mvc.1.0.razor-page", "/Views/Transaction/EditInvoice.cshtml")]
+[assembly: RazorCompiledItemAttribute(typeof(AspNetCore.Views_Transaction_Forwards), "mvc.1.0.razor-page", "/Views/Transaction/Forwards.cshtml")]
+[assembly: RazorCompiledItemAttribute(typeof(AspNetCore.Views_Error_Error_400), "mvc.1.0.razor-page", "/Views/Error/Error_400.cshtml")]
+[assembly: RazorCompiledItemAttribute(typeof(AspNetCore.Views_Error_Error_401), "mvc.1.0.razor-page", "/Views/Error/Error_401.cshtml")]
+[assembly: RazorCompiledItemAttribute(typeof(AspNetCore.Views_Error_Error_404), "mvc.1.0.razor-page", "/Views/Error/Error_404.cshtml")]
+[assembly: RazorCompiledItemAttribute(typeof(AspNetCore.Views_Error_Error_500), "mvc.1.0.razor-page", "/Views/Error/Error_500.cshtml")]
