@@ -40,9 +40,11 @@ async function start() {
     });
     return {
         api, web, browser,
-        // A page at `route` of the web app; its script errors gather in page.errors.
-        async open(route) {
+        // A page at `route` of the web app, after setup(page) (for routes the test answers itself);
+        // its script errors gather in page.errors.
+        async open(route, setup) {
             const page = await browser.newPage();
+            if (setup) await setup(page);
             page.errors = [];
             page.on('pageerror', e => page.errors.push(e.message));
             page.on('dialog', d => d.accept());
