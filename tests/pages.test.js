@@ -13,6 +13,7 @@ test('every page answers at its route with its own markup through its layout', a
         '/transaction/editremittancepayment': ['id="frmEditRemittancePayment"', 'var apibase'],
         '/transaction/editborrowingpayment': ['id="frmEditBorrowingPayment"', 'var apibase'],
         '/transaction/editinvoice': ['id="frmEditInvoice"', 'var apibase'],
+        '/transaction/editforward': ['id="frmEditForward"', 'var apibase'],
         '/admin/editmarketinguser': ['id="frmEditMarketingUser"', 'var apibase']
     };
     for (const [route, marks] of Object.entries(pages)) {
@@ -36,7 +37,7 @@ test('an unknown address shows the 404 page', async () => {
 test('the forwards page loads its layout and vendor libraries without a failed request', async () => {
     const page = await app.open('/transaction/forwards?forwardtype=1');
     const failed = [];
-    page.on('response', r => { if (r.status() >= 400 && r.url().includes('/lib/')) failed.push(r.url()); });
+    page.on('response', r => { if (r.status() >= 400) failed.push(r.url()); });
     await page.reload({ waitUntil: 'networkidle' });
     assert.deepStrictEqual(failed, []);
     assert.ok(await page.evaluate(() => !!(window.jQuery && jQuery.ui.dialog && window._ && window.AutoNumeric && jQuery.fn.DataTable && jQuery.fn.select2 && jQuery.fn.datetimepicker)));

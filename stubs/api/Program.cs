@@ -1,7 +1,10 @@
 // Stand-in for the application's API server (the address in `apibase`) and for its sign-in:
 // not the real server. It keeps its records in memory, seeded from data.json beside it, and
 // computes every answer from those records and the request.
+using System.Data;
+using System.Globalization;
 using System.Text.Json.Nodes;
+using MiniExcel = MiniExcelLibs.MiniExcel;
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddCors(options => options.AddDefaultPolicy(policy => policy.AllowAnyOrigin().AllowAnyHeader().AllowAnyMethod()));
@@ -10,9 +13,102 @@ app.UseCors();
 
 var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json"))).AsObject();
 JsonArray Table(string name) => data[name].AsArray();
+bool Same(JsonNode node, object value) => node?.ToString() == value?.ToString();
+JsonNode Find(string table, string key, object id) => Table(table).FirstOrDefault(r => Same(r[key], id));
+int NextId(IEnumerable<JsonNode> rows, string key) => rows.Select(r => (int)Number(r[key])).DefaultIfEmpty(0).Max() + 1;
+string Text(object value) => value is DateTime date ? date.ToString("yyyy-MM-dd") : Convert.ToString(value, CultureInfo.InvariantCulture) ?? "";
+decimal Number(object value) => decimal.TryParse(Text(value), NumberStyles.Any, CultureInfo.InvariantCulture, out var number) ? number : 0;
+// The payments saved against a record: their amounts where `key` names it.
+decimal Paid(string key, object id) => Table("payments").Where(p => Same(p[key], id)).Sum(p => Number(p["amount"]));
+JsonNode Add(string table, string key, JsonNode record)
+{
+    record[key] = NextId(Table(table), key);
+    Table(table).Add(record);
+    return record;
+}
+
+JsonNode ForwardView(JsonNode forward)
+{
+    var view = forward.DeepClone();
+    view["bankName"] = Find("banks", "bankId", forward["bankId"])?["bankName"]?.DeepClone();
+    foreach (var item in view["items"].AsArray())
+    {
+        item["outstandingValue"] = Number(item["amount"]) - Paid("forwardItemId", item["forwardItemId"]);
+    }
+    view["outstandingValue"] = Number(forward["amount"]) - view["items"].AsArray().Sum(i => Paid("forwardItemId", i["forwardItemId"]));
+    return view;
+}
+
+// Excel columns of the forward and forward item templates and uploads (DTable 4, 5 and 6, 7).
+const int ForwardUpdate = 5, ForwardItem = 6, ForwardItemUpdate = 7;
+string[] forwardColumns = { "ContractNo", "ContractType", "Bank", "Currency", "Amount", "DealDate", "DeliveryStartDate", "DeliveryEndDate", "Rate" };
+string[] itemColumns = { "ContractNo", "ItemNo", "Amount", "NetRate", "DeliveryStartDate", "DeliveryEndDate" };
+string[] numberColumns = { "ContractType", "Amount", "Rate", "NetRate" };
+void Apply(JsonNode target, IDictionary<string, object> row, object companyGuid)
+{
+    foreach (var (column, value) in row.Where(c => Text(c.Value) != ""))
+    {
+        if (column == "Bank")
+            target["bankId"] = Table("banks").FirstOrDefault(b => Same(b["companyGuid"], companyGuid) && Same(b["bankName"], value))?["bankId"]?.DeepClone();
+        else if (column != "ContractNo" || target["items"] != null)
+            target[char.ToLower(column[0]) + column[1..]] = numberColumns.Contains(column) ? JsonValue.Create(Number(value)) : Text(value);
+    }
+}
 
 app.MapGet("/account/getuseraccess", () => data["userAccess"]);
 
 app.MapGet("/transaction/getcompanylist", () => Table("companies"));
+
+app.MapGet("/transaction/getforwardlist/{forwardtype}", (string forwardtype, string companyid) =>
+    Table("forwards").Where(f => Same(f["forwardType"], forwardtype) && (string.IsNullOrEmpty(companyid) || Same(f["companyGuid"], companyid))).Select(ForwardView));
+
+app.MapPost("/transaction/saveforward", (JsonObject forward) =>
+{
+    forward["items"] = new JsonArray();
+    return Add("forwards", "forwardId", forward);
+});
+
+app.MapGet("/transaction/getbanklist/{companyid}", (string companyid) => Table("banks").Where(b => Same(b["companyGuid"], companyid)));
+
+app.MapGet("/transaction/downloadtemplate/{dtable}/{forwardtype}", (int dtable, int forwardtype) =>
+{
+    var table = new DataTable();
+    foreach (var column in dtable >= ForwardItem ? itemColumns : forwardColumns) table.Columns.Add(column);
+    var stream = new MemoryStream();
+    MiniExcel.SaveAs(stream, table);
+    stream.Position = 0;
+    var name = (forwardtype == 2 ? "Option" : "Forward") + (dtable >= ForwardItem ? "Item" : "") + (dtable == ForwardUpdate || dtable == ForwardItemUpdate ? "Update" : "New");
+    return Results.File(stream, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", name + ".xlsx");
+});
+
+// New rows create forwards (for the company chosen) or items; Update rows change the forward with
+// that contract no, or its item with that item no.
+app.MapPost("/transaction/uploadexcel/{dtable}/{forwardtype}", async (int dtable, int forwardtype, string companyid, HttpRequest request) =>
+{
+    if (dtable < ForwardUpdate && string.IsNullOrEmpty(companyid)) return Results.BadRequest("Choose a company for new forwards.");
+    var stream = new MemoryStream();
+    await (await request.ReadFormAsync()).Files[0].CopyToAsync(stream);
+    stream.Position = 0;
+    var count = 0;
+    foreach (IDictionary<string, object> row in MiniExcel.Query(stream, useHeaderRow: true))
+    {
+        if (row.All(c => Text(c.Value) == "")) continue;
+        var forward = Table("forwards").FirstOrDefault(f => Same(f["forwardType"], forwardtype) && Same(f["contractNo"], Text(row["ContractNo"])));
+        var item = forward?["items"].AsArray().FirstOrDefault(i => row.TryGetValue("ItemNo", out var itemNo) && Same(i["itemNo"], Text(itemNo)));
+        JsonNode target = dtable switch
+        {
+            ForwardUpdate => forward,
+            ForwardItem when forward != null => new JsonObject { ["forwardItemId"] = NextId(Table("forwards").SelectMany(f => f["items"].AsArray()), "forwardItemId") },
+            ForwardItemUpdate => item,
+            ForwardItem => null,
+            _ => Add("forwards", "forwardId", new JsonObject { ["companyGuid"] = companyid, ["forwardType"] = forwardtype, ["items"] = new JsonArray() })
+        };
+        if (target == null) continue;
+        if (dtable == ForwardItem) forward["items"].AsArray().Add(target);
+        Apply(target, row, forward?["companyGuid"] ?? companyid);
+        count++;
+    }
+    return Results.Ok(new { count });
+});
 
 app.Run();

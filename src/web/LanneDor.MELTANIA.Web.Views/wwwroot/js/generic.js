@@ -123,3 +123,66 @@ function onReloadDataTable() {
 function setEditableDropdown(cmb) {
     $(cmb).select2({ width: "100%" });
 }
+
+// The list of every list page: #tbl-main filled from url (or url()) on each load and reload,
+// searched from #txtDTSearch / #btnDTSearch, dtblheight high when a page sets it.
+function loadDataTable(url, columns) {
+    var options = {
+        ajax: function (data, callback) {
+            $.ajax({
+                type: "GET",
+                url: _.isFunction(url) ? url() : url,
+                dataType: "json",
+                success: function (rows) {
+                    hideBusy();
+                    callback({ data: rows });
+                },
+                error: onAjaxError
+            });
+        },
+        columns: columns,
+        dom: "rtip",
+        order: []
+    };
+    if (dtblheight) {
+        options.scrollY = dtblheight;
+    }
+    var table = $("#tbl-main").DataTable(options);
+    $("#btnDTSearch").on("click", function () { table.search($("#txtDTSearch").val()).draw(); });
+    $("#txtDTSearch").on("keyup", function (e) {
+        if (e.key === "Enter") {
+            $("#btnDTSearch").trigger("click");
+        }
+    });
+    return table;
+}
+
+// The save of every form: on submit, the visible fields with the required attribute must be
+// filled; then getData() is posted as JSON to url, the opener's list reloads and the dialog closes.
+function onSubmitForm(form, url, getData) {
+    $(form).on("submit", function (e) {
+        e.preventDefault();
+        var empty = $(form).find("[required]").removeClass("is-invalid").filter(":visible").filter(function () {
+            return _.isEmpty($(this).val());
+        });
+        if (empty.addClass("is-invalid").length > 0) {
+            return;
+        }
+        showBusy();
+        $.ajax({
+            type: "POST",
+            url: apibase + url,
+            contentType: "application/json; charset=utf-8",
+            data: JSON.stringify(getData()),
+            dataType: "json",
+            success: function () {
+                hideBusy();
+                if (window.frameElement && parent.onReloadDataTable) {
+                    parent.onReloadDataTable();
+                }
+                onCloseDialog();
+            },
+            error: onAjaxError
+        });
+    });
+}
