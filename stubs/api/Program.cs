@@ -39,6 +39,17 @@ JsonNode ForwardView(JsonNode forward)
     return view;
 }
 
+JsonNode BorrowingView(JsonNode borrowing)
+{
+    var view = borrowing.DeepClone();
+    var id = borrowing["borrowingId"];
+    var repaid = Table("payments").Where(p => Same(p["refType"], 3) && Same(p["refId"], id)).Sum(p => Number(p["amount"]));
+    view["outstandingValue"] = Number(borrowing["amount"]) - Paid("borrowingId", id) - repaid;
+    return view;
+}
+IEnumerable<JsonNode> Borrowings(string companyid, Func<JsonNode, bool> filter) =>
+    Table("borrowings").Where(b => Same(b["companyGuid"], companyid) && filter(b)).Select(BorrowingView);
+
 // Excel columns of the forward and forward item templates and uploads (DTable 4, 5 and 6, 7).
 const int ForwardUpdate = 5, ForwardItem = 6, ForwardItemUpdate = 7;
 string[] forwardColumns = { "ContractNo", "ContractType", "Bank", "Currency", "Amount", "DealDate", "DeliveryStartDate", "DeliveryEndDate", "Rate" };
@@ -109,6 +120,60 @@ app.MapPost("/transaction/uploadexcel/{dtable}/{forwardtype}", async (int dtable
         count++;
     }
     return Results.Ok(new { count });
+});
+
+app.MapGet("/transaction/getremittancepaymentlist/{reftype}/{refid}", (string reftype, string refid) =>
+    Table("payments").Where(p => Same(p["refType"], reftype) && Same(p["refId"], refid)).Select(p =>
+    {
+        var view = p.DeepClone();
+        view["bankName"] = Find("banks", "bankId", p["bankId"])?["bankName"]?.DeepClone();
+        return view;
+    }));
+
+app.MapGet("/transaction/getremittancepayment/{id}", (string id) => Find("payments", "remittancePaymentId", id));
+
+app.MapPost("/transaction/saveremittancepayment", (JsonObject payment) =>
+{
+    var saved = Find("payments", "remittancePaymentId", payment["remittancePaymentId"]);
+    if (saved == null) return Add("payments", "remittancePaymentId", payment);
+    Table("payments")[Table("payments").IndexOf(saved)] = payment;
+    return payment;
+});
+
+app.MapGet("/transaction/getforwarditemlist/{companyid}/{contracttype}", (string companyid, string contracttype) =>
+    Table("forwards").Where(f => Same(f["companyGuid"], companyid) && Same(f["contractType"], contracttype)).Select(ForwardView)
+        .SelectMany(f => f["items"].AsArray().Select(i =>
+        {
+            var item = i.DeepClone();
+            item["contractNo"] = f["contractNo"].DeepClone();
+            item["hedgeCurrency"] = f["currency"].DeepClone();
+            return item;
+        })));
+
+// PCINR borrowings open on the date.
+app.MapGet("/transaction/getborrowinglist/{companyid}/{contracttype}/{date}", (string companyid, string contracttype, string date) =>
+    Borrowings(companyid, b => Same(b["borrowingType"], 7) && Same(b["contractType"], contracttype)
+        && string.CompareOrdinal(Text(b["disbursementDate"]), date) <= 0 && string.CompareOrdinal(Text(b["dueEndDate"]), date) >= 0));
+
+// Borrowings of the type (and of the transaction type, unless None) with an outstanding value.
+app.MapGet("/transaction/getborrowinglistforoutstanding/{companyid}/{transactiontype}/{borrowingtype}", (string companyid, string transactiontype, string borrowingtype) =>
+    Borrowings(companyid, b => Same(b["borrowingType"], borrowingtype) && (transactiontype == "0" || Same(b["contractType"], transactiontype)))
+        .Where(b => Number(b["outstandingValue"]) > 0));
+
+app.MapGet("/transaction/getborrowing/{id}", (string id) => BorrowingView(Find("borrowings", "borrowingId", id)));
+
+app.MapGet("/transaction/geteefclist/{companyid}", (string companyid) => Table("eefcAccounts").Where(e => Same(e["companyGuid"], companyid)));
+
+app.MapGet("/transaction/getadvancelist/{companyid}", (string companyid) => Table("advances").Where(a => Same(a["companyGuid"], companyid)));
+
+// The EDC premium is the currency's premium a month times the months (a part month counted whole)
+// from today to maturity.
+app.MapGet("/forex/calcedcpremuim/{hedgecurrency}/{contracttype}/{maturitydate}", (string hedgecurrency, int contracttype, DateTime maturitydate) =>
+{
+    var rate = data["edcRates"][hedgecurrency];
+    if (rate == null) return Results.NotFound();
+    var months = Math.Max(0, Math.Ceiling((maturitydate - DateTime.Today).TotalDays / 30));
+    return Results.Ok(new { edcPremium = Number(rate["premiumPerMonth"]) * (decimal)months, cashSpot = Number(rate["cashSpot"]), spotRate = Number(rate["spotRate"]) });
 });
 
 app.Run();

@@ -45,7 +45,11 @@ function onEditForwardClick() {
 function onEditForwardLoad(forwardtype, companyid) {
     $("#lblTitle").text("Add " + getEnumString(ForwardType, forwardtype));
     var cmb = $("#cmbCompany");
-    cmb.on("change", function () { onGetBankList(this.value); });
+    cmb.on("change", function () {
+        if (!_.isEmpty(this.value)) {
+            fillOptions("#cmbBank", "transaction/getbanklist/" + this.value, "bankId", _.property("bankName"));
+        }
+    });
     $.ajax({
         type: "GET",
         url: apibase + "transaction/getcompanylist",
@@ -75,23 +79,24 @@ function onEditForwardLoad(forwardtype, companyid) {
     });
 }
 
-// The company's banks into #cmbBank, after its placeholder, with bankid chosen when given.
-function onGetBankList(companyid, bankid) {
-    var cmb = $("#cmbBank");
+// Fills cmb, after its placeholder, with the rows at url: text(row) shown, row[valueKey] as the
+// value and each of attrs (attribute: field) as an attribute. A saved value set on the select
+// (data "saved") is chosen once its option is there.
+function fillOptions(cmb, url, valueKey, text, attrs) {
+    cmb = $(cmb);
     cmb.find("option:gt(0)").remove();
-    if (_.isEmpty(companyid)) {
-        return;
-    }
     $.ajax({
         type: "GET",
-        url: apibase + "transaction/getbanklist/" + companyid,
+        url: apibase + url,
         dataType: "json",
         success: function (data) {
-            $.each(data, function (key, value) {
-                cmb.append($("<option></option>").val(value.bankId).text(value.bankName));
+            $.each(data, function (key, row) {
+                var option = $("<option></option>").val(row[valueKey]).text(text(row));
+                _.each(attrs, function (field, attr) { option.attr(attr, row[field]); });
+                cmb.append(option);
             });
-            if (bankid) {
-                cmb.val(bankid);
+            if (cmb.find("option").filter(function () { return this.value == cmb.data("saved"); }).length > 0) {
+                cmb.val(cmb.data("saved")).removeData("saved").trigger("change");
             }
         },
         error: onAjaxError
@@ -127,4 +132,160 @@ function onFileSelected(dtable, forwardtype, inputid) {
         },
         error: onAjaxError
     });
+}
+
+// The transaction types that are borrowings.
+var BorrowingTypes = [TransactionType.Factoring, TransactionType.PCFC, TransactionType.PSFC, TransactionType.PSINR,
+    TransactionType.PCINR, TransactionType.FCTL, TransactionType.BC, TransactionType.SC];
+
+var BorrowingAttributes = { outstandingvalue: "outstandingValue", dueenddate: "dueEndDate", conversionrate: "conversionRate", currencysymbol: "currencySymbol", currencyid: "currencyId" };
+
+function getRemPayText(contracttype) {
+    return contracttype == ContractType.Exports ? "Remittance" : "Payment";
+}
+
+function onLoadRemittancePayments(orderid, refid, reftype, refno, contracttype, orderrate) {
+    loadDataTable(String.format("{0}transaction/getremittancepaymentlist/{1}/{2}", apibase, reftype, refid), [
+        { title: "Date", data: "paymentDate", render: toDate },
+        { title: "Reference", data: "referenceType", render: function (value) { return getEnumString(TransactionType, value); } },
+        { title: "Reference No", data: "referenceNo" },
+        { title: "Amount", data: "amount" },
+        { title: "Exchange Rate", data: "exchangeRate" },
+        { title: "Bank", data: "bankName", defaultContent: "" },
+        { title: "Remarks", data: "remarks", defaultContent: "" },
+        {
+            title: "", data: "remittancePaymentId", orderable: false, render: function (id) {
+                return String.format("<a href='javascript:void(0);' class='edit-remittancepayment' data-id='{0}'><i class='fa fa-fw fa-pencil'></i> Edit</a>", id);
+            }
+        }
+    ]);
+    $("#tbl-main tbody").on("click", ".edit-remittancepayment", function () {
+        onEditRemittancePaymentClick(orderid, refid, reftype, refno, contracttype, orderrate, $(this).data("id"));
+    });
+}
+
+function onEditRemittancePaymentClick(orderid, refid, reftype, refno, contracttype, orderrate, id) {
+    var url = String.format("/transaction/editremittancepayment?orderid={0}&companyid={1}&refid={2}&reftype={3}&remittancepaymentid={4}",
+        toEmpty(orderid), toEmpty(getParameterByName("companyid")), refid, reftype, toEmpty(id));
+    openDialog(url, $("#lblTitle").text(), { refno: refno, contracttype: contracttype, orderrate: orderrate });
+}
+
+// Sets a number box, through AutoNumeric where the page made it one.
+function setNumber(selector, value) {
+    var autoNumeric = AutoNumeric.getAutoNumericElement(selector);
+    if (autoNumeric) {
+        autoNumeric.set(toEmpty(value));
+    }
+    else {
+        $(selector).val(toEmpty(value));
+    }
+}
+
+function onEditRemittancePaymentLoad(orderid, refid, reftype, refno, contracttype, type, remittancepaymentid, conversion) {
+    var companyid = getParameterByName("companyid");
+    var form = $("#frmEditRemittancePayment, #frmEditBorrowingPayment");
+    var numbers = { amount: "#txtRemittancePaymentValue", foreignBankCharges: "#txtForeignBankCharges", edcPremium: "#txtEDCPremium",
+        bankMargin: "#txtBankMargin", spot: "#txtSpot", cashSpot: "#txtCashSpot", exchangeRate: "#txtExchangeRate" };
+    var selects = { forwardItemId: "#cmbForwardItem, #cmbForward", borrowingId: "#cmbBorrowing", eefcId: "#cmbEEFC", advanceId: "#cmbAdvance", bankId: "#cmbBank" };
+
+    $("#lblDate, #lblRemittancePayment").text(type);
+    if (_.isEmpty($("#lblTitle").text())) {
+        $("#lblTitle").text(String.format("{0} {1} ({2})", remittancepaymentid ? "Edit" : "Add", type, toEmpty(refno)));
+    }
+
+    if (reftype == DTable.Borrowing) {
+        $("#div-borrowing-text").show();
+        $.ajax({
+            type: "GET",
+            url: apibase + "transaction/getborrowing/" + refid,
+            dataType: "json",
+            success: function (data) {
+                $("#div-borrowing-1").attr("currencyid", data.currencyId).show();
+                $("#lblBorrowingFCYValue-1").text(String.format("FCY Value: {0}{1}", data.currencySymbol, data.amount));
+                $("#lblBorrowingOutstanding-1").text(String.format("Outstanding: {0}{1}", data.currencySymbol, data.outstandingValue));
+                $("#lblBorrowingDisbursementRate-1").text(String.format("Disbursement Rate: {0}", data.conversionRate));
+                $("#div-borrowing-calc").attr("conversionrate", data.conversionRate);
+            },
+            error: onAjaxError
+        });
+    }
+
+    if (_.isEmpty(remittancepaymentid)) {
+        fillOptions("#cmbBank", "transaction/getbanklist/" + companyid, "bankId", _.property("bankName"));
+        $("#cmbReferenceType").trigger("change");
+    }
+    else {
+        $.ajax({
+            type: "GET",
+            url: apibase + "transaction/getremittancepayment/" + remittancepaymentid,
+            dataType: "json",
+            success: function (data) {
+                _.each(selects, function (selector, field) { $(selector).data("saved", data[field]); });
+                fillOptions("#cmbBank", "transaction/getbanklist/" + companyid, "bankId", _.property("bankName"));
+                $("#txtRemittancePaymentDate").val(toDate(data.paymentDate));
+                $("#txtReferenceNo").val(data.referenceNo);
+                $("#txtRemarks").val(data.remarks);
+                $("#cmbTransferType").val(data.transferType);
+                $("#cmbTransferTo").val(data.transferTo);
+                $("#cmbReferenceType").val(data.referenceType).trigger("change");
+                _.each(numbers, function (selector, field) { setNumber(selector, data[field]); });
+            },
+            error: onAjaxError
+        });
+    }
+
+    onSubmitForm(form, "transaction/saveremittancepayment", function () {
+        var payment = {
+            remittancePaymentId: remittancepaymentid, orderId: orderid, companyGuid: companyid, refId: refid, refType: reftype,
+            referenceType: $("#cmbReferenceType").val(), transferTo: $("#cmbTransferTo:visible").val(), transferType: $("#cmbTransferType:visible").val(),
+            paymentDate: $("#txtRemittancePaymentDate").val(), referenceNo: $("#txtReferenceNo").val(), remarks: $("#txtRemarks").val()
+        };
+        _.each(numbers, function (selector, field) { payment[field] = parseDecimal($(selector).val()); });
+        _.each(selects, function (selector, field) { payment[field] = $(selector).filter(":visible").val(); });
+        return payment;
+    });
+}
+
+// Shows the section of the chosen reference, hides the others and fills its list.
+function onShowHideByReference(companyid, refid, reftype, value, contracttype) {
+    var borrowing = _.includes(BorrowingTypes, value);
+    $("#div-forward").toggle(value == TransactionType.Forward);
+    $("#div-borrowing").toggle(borrowing);
+    $("#div-edc-premium").toggle(borrowing || value == TransactionType.Forward);
+    $("#div-eefc").toggle(value == TransactionType.EEFC_AC);
+    $("#div-advance").toggle(value == TransactionType.Advance);
+    $("#div-exchange-rate").show();
+
+    if (value == TransactionType.Forward) {
+        fillOptions("#cmbForwardItem, #cmbForward", String.format("transaction/getforwarditemlist/{0}/{1}", companyid, contracttype), "forwardItemId",
+            function (row) { return String.format("{0} / {1} ({2} {3})", row.contractNo, row.itemNo, row.hedgeCurrency, row.outstandingValue); },
+            { outstandingvalue: "outstandingValue", deliverystartdate: "deliveryStartDate", deliveryenddate: "deliveryEndDate", netrate: "netRate", hedgecurrency: "hedgeCurrency" });
+    }
+    else if (borrowing) {
+        onGetBorrowingListForOutstanding(companyid, TransactionType.None, value);
+    }
+    else if (value == TransactionType.EEFC_AC) {
+        fillOptions("#cmbEEFC", "transaction/geteefclist/" + companyid, "eefcId", _.property("accountName"), { exchangerate: "exchangeRate" });
+    }
+    else if (value == TransactionType.Advance) {
+        fillOptions("#cmbAdvance", "transaction/getadvancelist/" + companyid, "advanceId",
+            function (row) { return String.format("{0} ({1})", row.referenceNo, row.amount); });
+    }
+}
+
+// #div-borrowing shows while the transfer, or the reference, is a borrowing.
+function onShowHideByTransferTo(value, referenceType) {
+    $("#div-borrowing").toggle(_.includes(BorrowingTypes, value) || _.includes(BorrowingTypes, referenceType));
+}
+
+// The PCINR borrowings open on the date.
+function onGetBorrowingList(companyid, contracttype, refid, referenceType, date) {
+    fillOptions("#cmbBorrowing", String.format("transaction/getborrowinglist/{0}/{1}/{2}", companyid, contracttype, date), "borrowingId",
+        _.property("contractNo"), BorrowingAttributes);
+}
+
+// The borrowings of borrowingtype with an outstanding value.
+function onGetBorrowingListForOutstanding(companyid, transactiontype, borrowingtype) {
+    fillOptions("#cmbBorrowing", String.format("transaction/getborrowinglistforoutstanding/{0}/{1}/{2}", companyid, transactiontype, borrowingtype), "borrowingId",
+        _.property("contractNo"), BorrowingAttributes);
 }
