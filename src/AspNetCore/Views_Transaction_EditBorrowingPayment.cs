@@ -113,7 +113,7 @@ namespace AspNetCore
                     <div class=""col-sm-12 col-md-6 col-lg-6"">
                         <label class=""control-label""><span id=""lblDate""></span> Payment Date  </label>
                         <div class=""form-group"">
-                            <input id=""txtPaymentDate"" type=""text"" class=""form-control"" placeholder=""Payment Date"" required />
+                            <input id=""txtRemittancePaymentDate"" type=""text"" class=""form-control"" placeholder=""Payment Date"" required />
                         </div>
                     </div>
                 </div>
