@@ -1,6 +1,6 @@
 const { test, before, after } = require('node:test');
 const assert = require('node:assert');
-const { start } = require('./helpers');
+const { start, until } = require('./helpers');
 
 let app;
 before(async () => { app = await start(); });
@@ -49,6 +49,5 @@ test('for a borrowing ref the title names its contract and the EDC premium comes
     await edit.locator('#cmbReferenceType').selectOption('2');
     await edit.locator('#cmbForward option[value="1"]').waitFor({ state: 'attached' });
     await edit.locator('#txtEDCPremium').fill('0.4');
-    await new Promise(r => setTimeout(r, 800));
-    assert.strictEqual(parseFloat(await edit.locator('#txtExchangeRate').inputValue()).toFixed(4), '82.5000');
+    await until(async () => parseFloat(await edit.locator('#txtExchangeRate').inputValue()).toFixed(4), '82.5000');
 });

@@ -1,5 +1,6 @@
 // Starts the built API stand-in and web app on free loopback ports (ApiBase pointed at the
 // stand-in) and a headless Chromium; stop() ends all three. It builds nothing itself.
+const assert = require('node:assert');
 const { spawn } = require('node:child_process');
 const net = require('node:net');
 const path = require('node:path');
@@ -58,4 +59,10 @@ async function start() {
     };
 }
 
-module.exports = { start };
+// Asserts that read() comes to give value, within five seconds.
+async function until(read, value) {
+    for (let i = 0; i < 50 && await read() !== value; i++) await new Promise(r => setTimeout(r, 100));
+    assert.strictEqual(await read(), value);
+}
+
+module.exports = { start, until };

@@ -1,17 +1,12 @@
 const { test, before, after } = require('node:test');
 const assert = require('node:assert');
-const { start } = require('./helpers');
+const { start, until } = require('./helpers');
 
 let app;
 before(async () => { app = await start(); });
 after(() => app.stop());
 
 const company = 'c1a0e7d2-0001-4000-8000-000000000001';
-// Asserts that read() comes to give value (within five seconds).
-async function until(read, value) {
-    for (let i = 0; i < 50 && await read() !== value; i++) await new Promise(r => setTimeout(r, 100));
-    assert.strictEqual(await read(), value);
-}
 const options = select => select.locator('option').allTextContents();
 
 // The Remittance/Payment list of a reference, opened as its opener does, and its Add dialog.

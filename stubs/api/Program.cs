@@ -27,6 +27,15 @@ JsonNode Add(string table, string key, JsonNode record)
     return record;
 }
 
+// Adds the record, or puts it in the place of the saved one with its id.
+JsonNode Save(string table, string key, JsonNode record)
+{
+    var saved = Find(table, key, record[key]);
+    if (saved == null) return Add(table, key, record);
+    Table(table)[Table(table).IndexOf(saved)] = record;
+    return record;
+}
+
 JsonNode ForwardView(JsonNode forward)
 {
     var view = forward.DeepClone();
@@ -132,13 +141,7 @@ app.MapGet("/transaction/getremittancepaymentlist/{reftype}/{refid}", (string re
 
 app.MapGet("/transaction/getremittancepayment/{id}", (string id) => Find("payments", "remittancePaymentId", id));
 
-app.MapPost("/transaction/saveremittancepayment", (JsonObject payment) =>
-{
-    var saved = Find("payments", "remittancePaymentId", payment["remittancePaymentId"]);
-    if (saved == null) return Add("payments", "remittancePaymentId", payment);
-    Table("payments")[Table("payments").IndexOf(saved)] = payment;
-    return payment;
-});
+app.MapPost("/transaction/saveremittancepayment", (JsonObject payment) => Save("payments", "remittancePaymentId", payment));
 
 app.MapGet("/transaction/getforwarditemlist/{companyid}/{contracttype}", (string companyid, string contracttype) =>
     Table("forwards").Where(f => Same(f["companyGuid"], companyid) && Same(f["contractType"], contracttype)).Select(ForwardView)
@@ -175,5 +178,11 @@ app.MapGet("/forex/calcedcpremuim/{hedgecurrency}/{contracttype}/{maturitydate}"
     var months = Math.Max(0, Math.Ceiling((maturitydate - DateTime.Today).TotalDays / 30));
     return Results.Ok(new { edcPremium = Number(rate["premiumPerMonth"]) * (decimal)months, cashSpot = Number(rate["cashSpot"]), spotRate = Number(rate["spotRate"]) });
 });
+
+app.MapGet("/transaction/getorder/{orderid}", (string orderid) => Find("orders", "orderId", orderid));
+
+app.MapGet("/transaction/getinvoice/{invoiceid}", (string invoiceid) => Find("invoices", "invoiceId", invoiceid));
+
+app.MapPost("/transaction/saveinvoice", (JsonObject invoice) => Save("invoices", "invoiceId", invoice));
 
 app.Run();

@@ -95,8 +95,9 @@ function getCalendarFormat() {
     return "Y-m-d";
 }
 
-function addDaysToDate(days) {
-    var date = new Date();
+// The date days after today, or after the date from (yyyy-mm-dd) when given.
+function addDaysToDate(days, from) {
+    var date = from ? new Date(from + "T00:00:00") : new Date();
     date.setDate(date.getDate() + days);
     return [date.getFullYear(), _.padStart(date.getMonth() + 1, 2, "0"), _.padStart(date.getDate(), 2, "0")].join("-");
 }

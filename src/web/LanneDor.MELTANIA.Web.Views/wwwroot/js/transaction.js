@@ -289,3 +289,84 @@ function onGetBorrowingListForOutstanding(companyid, transactiontype, borrowingt
     fillOptions("#cmbBorrowing", String.format("transaction/getborrowinglistforoutstanding/{0}/{1}/{2}", companyid, transactiontype, borrowingtype), "borrowingId",
         _.property("contractNo"), BorrowingAttributes);
 }
+
+function onEditInvoiceLoad(orderid, companyid, invoiceid) {
+    var fields = { shipmentId: "#cmbShipment", invoiceDate: "#txtInvoiceDate", invoiceNo: "#txtInvoiceNo", blDate: "#txtBLDate", creditPeriod: "#txtCreditPeriod",
+        expectedRemittanceDate: "#txtExpectedRemittanceDate", vesselId: "#cmbVessel", vesselNo: "#txtVesselNo", remarks: "#txtRemarks" };
+    var numbers = { invoiceBenchmarkCost: "#txtInvoiceBenchmarkCost", productPrice: "#txtProductPrice", quantity: "#txtQuantity", salesFC: "#txtSalesFC" };
+    // The document check boxes: cbCommercialInvoiceDoc holds the field commercialInvoiceDoc, and so on.
+    var documents = $("#frmEditInvoice input[type=checkbox]");
+
+    $.ajax({
+        type: "GET",
+        url: apibase + "transaction/getorder/" + orderid,
+        dataType: "json",
+        success: function (order) {
+            $("#cmbOrderType").val(order.contractType);
+            $("#txtOrderReference").val(order.orderReference);
+            $("#txtPIInvoiceNumber").val(order.piInvoiceNumber);
+            $("#txtLCNumber").val(order.lcNumber);
+            $("#txtCurrency").val(order.currency);
+            $("#txtBenchmarkCost").val(order.benchmarkCost);
+            $("#txtClient").val(order.client);
+            $("#txtBrand").val(order.brand);
+            $("#txtProduct").val(order.product);
+            if (order.contractType == ContractType.Imports) {
+                $("#lblClient").text("Seller");
+                $("#lblFC").text("Purchase Value");
+                $("#lblRemittance").text("Expected Payment Date");
+            }
+            $.each(order.shipments, function (key, value) {
+                $("#cmbShipment").append($("<option></option>").val(value.shipmentId).text(value.shipmentName));
+            });
+            $.each(order.vessels, function (key, value) {
+                $("#cmbVessel").append($("<option></option>").val(value.vesselId).text(value.vesselName));
+            });
+            if (!_.isEmpty(invoiceid)) {
+                $.ajax({
+                    type: "GET",
+                    url: apibase + "transaction/getinvoice/" + invoiceid,
+                    dataType: "json",
+                    success: function (invoice) {
+                        _.each(fields, function (selector, field) { $(selector).val(invoice[field]); });
+                        _.each(numbers, function (selector, field) { setNumber(selector, invoice[field]); });
+                        documents.each(function () { this.checked = invoice[_.lowerFirst(this.id.substring(2))]; });
+                        $("input[name=rbShipmentStatus][value=" + invoice.shipmentStatus + "]").prop("checked", true);
+                        onInvoiceShowHideVessel();
+                    },
+                    error: onAjaxError
+                });
+            }
+        },
+        error: onAjaxError
+    });
+
+    onSubmitForm("#frmEditInvoice", "transaction/saveinvoice", function () {
+        var invoice = { invoiceId: invoiceid, orderId: orderid, companyGuid: companyid, shipmentStatus: parseInt($("input[name=rbShipmentStatus]:checked").val()) };
+        _.each(fields, function (selector, field) { invoice[field] = $(selector).val(); });
+        _.each(numbers, function (selector, field) { invoice[field] = parseDecimal($(selector).val()); });
+        documents.each(function () { invoice[_.lowerFirst(this.id.substring(2))] = this.checked; });
+        return invoice;
+    });
+}
+
+// Sales value = product price x quantity.
+function onCalcSalesValue() {
+    setNumber("#txtSalesFC", parseDecimal($("#txtProductPrice").val()) * parseDecimal($("#txtQuantity").val()));
+}
+
+// Expected date = BL date + credit period (days), when both are set.
+function onCalcRemPayDate() {
+    var blDate = $("#txtBLDate").val();
+    var creditPeriod = parseInt($("#txtCreditPeriod").val());
+    if (!_.isEmpty(blDate) && !isNaN(creditPeriod)) {
+        $("#txtExpectedRemittanceDate").val(addDaysToDate(creditPeriod, blDate));
+    }
+}
+
+// Shipped (1) shows the vessel and its required vessel no; In Transit (2) hides both.
+function onInvoiceShowHideVessel() {
+    var shipped = $("input[name=rbShipmentStatus]:checked").val() == 1;
+    $("#div-vessel, #div-vessel-no").toggle(shipped);
+    $("#txtVesselNo").prop("required", shipped);
+}
