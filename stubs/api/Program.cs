@@ -20,9 +20,10 @@ string Text(object value) => value is DateTime date ? date.ToString("yyyy-MM-dd"
 decimal Number(object value) => decimal.TryParse(Text(value), NumberStyles.Any, CultureInfo.InvariantCulture, out var number) ? number : 0;
 // The payments saved against a record: their amounts where `key` names it.
 decimal Paid(string key, object id) => Table("payments").Where(p => Same(p[key], id)).Sum(p => Number(p["amount"]));
+// Adds the record, with the next id when it has none.
 JsonNode Add(string table, string key, JsonNode record)
 {
-    record[key] = NextId(Table(table), key);
+    if (Text(record[key]) == "") record[key] = NextId(Table(table), key);
     Table(table).Add(record);
     return record;
 }
@@ -184,5 +185,13 @@ app.MapGet("/transaction/getorder/{orderid}", (string orderid) => Find("orders",
 app.MapGet("/transaction/getinvoice/{invoiceid}", (string invoiceid) => Find("invoices", "invoiceId", invoiceid));
 
 app.MapPost("/transaction/saveinvoice", (JsonObject invoice) => Save("invoices", "invoiceId", invoice));
+
+app.MapGet("/admin/getmarketinguser/{guid}", (string guid) => Find("marketingUsers", "marketingUserGuid", guid));
+
+app.MapPost("/admin/savemarketinguser", (JsonObject user) =>
+{
+    if (Text(user["marketingUserGuid"]) == "") user["marketingUserGuid"] = Guid.NewGuid().ToString();
+    return Save("marketingUsers", "marketingUserGuid", user);
+});
 
 app.Run();
