@@ -1,17 +1,7 @@
 // Admin pages: the admin check and the marketing user dialog.
 
 function validateAdminUser() {
-    $.ajax({
-        type: "GET",
-        url: apibase + "account/getuseraccess",
-        dataType: "json",
-        success: function (data) {
-            if (!data.isAdmin) {
-                window.location.href = "/error/error_401";
-            }
-        },
-        error: onAjaxError
-    });
+    validateUserAccess(function (access) { return access.isAdmin; });
 }
 
 function onEditMarketingUserLoad(marketingUserGuid) {

@@ -33,12 +33,17 @@ function getEnumString(enumeration, value) {
 }
 
 function validatePageAccess(module) {
+    validateUserAccess(function (access) { return _.includes(access.modules, module); });
+}
+
+// Sends a user whose access (account/getuseraccess) is not allowed(access) to the 401 page.
+function validateUserAccess(allowed) {
     $.ajax({
         type: "GET",
         url: apibase + "account/getuseraccess",
         dataType: "json",
         success: function (data) {
-            if (!_.includes(data.modules, module)) {
+            if (!allowed(data)) {
                 window.location.href = "/error/error_401";
             }
         },
