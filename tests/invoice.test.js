@@ -34,7 +34,7 @@ test('a new invoice computes its sales value and expected date, saves In Transit
     const { page, edit } = await openInvoice(1001, '');
     await edit.locator('#txtProductPrice').pressSequentially('1250');
     await edit.locator('#txtQuantity').pressSequentially('40');
-    await until(() => value(edit, '#txtSalesFC'), '5,00,00.00');
+    await until(() => value(edit, '#txtSalesFC'), '50,000.00');
     await edit.locator('#txtBLDate').fill('2026-12-01');
     await edit.locator('#txtCreditPeriod').fill('30');
     await until(() => value(edit, '#txtExpectedRemittanceDate'), '2026-12-31');
@@ -65,7 +65,7 @@ test('a saved invoice loads with its vessel, and a required field left empty sto
     const { page, edit } = await openInvoice(1001, 1042);
     await until(() => value(edit, '#txtVesselNo'), 'SL-0925');
     assert.strictEqual(await value(edit, '#cmbVessel'), '1');
-    assert.strictEqual(await value(edit, '#txtSalesFC'), '5,00,00.00');
+    assert.strictEqual(await value(edit, '#txtSalesFC'), '50,000.00');
     const posts = [];
     page.on('request', r => { if (r.method() === 'POST') posts.push(r.url()); });
     await edit.locator('#txtVesselNo').fill('');

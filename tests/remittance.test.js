@@ -64,7 +64,7 @@ test('editing a row loads its values and saves the change', async () => {
     await list.locator('tr:has-text("SWIFT-88") .edit-remittancepayment').click();
     await edit.locator('#cmbBank option:text-is("State Bank")').waitFor({ state: 'attached' });
     await until(() => edit.locator('#txtReferenceNo').inputValue(), 'SWIFT-88');
-    assert.strictEqual(await edit.locator('#txtRemittancePaymentValue').inputValue(), '2,00,00.00');
+    assert.strictEqual(await edit.locator('#txtRemittancePaymentValue').inputValue(), '20,000.00');
     assert.strictEqual(await edit.locator('#txtRemittancePaymentDate').inputValue(), '2026-12-05');
     assert.strictEqual(await edit.locator('#cmbBank').inputValue(), '1');
     assert.strictEqual(await edit.locator('#txtExchangeRate').inputValue(), '83.05');
