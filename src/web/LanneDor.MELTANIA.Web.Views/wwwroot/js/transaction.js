@@ -50,18 +50,7 @@ function onEditForwardLoad(forwardtype, companyid) {
             fillOptions("#cmbBank", "transaction/getbanklist/" + this.value, "bankId", _.property("bankName"));
         }
     });
-    $.ajax({
-        type: "GET",
-        url: apibase + "transaction/getcompanylist",
-        dataType: "json",
-        success: function (data) {
-            $.each(data, function (key, value) {
-                cmb.append($("<option></option>").val(value.companyGuid).text(value.companyName));
-            });
-            cmb.val(companyid).trigger("change");
-        },
-        error: onAjaxError
-    });
+    fillOptions(cmb.data("saved", companyid), "transaction/getcompanylist", "companyGuid", _.property("companyName"));
     onSubmitForm("#frmEditForward", "transaction/saveforward", function () {
         return {
             companyGuid: cmb.val(),
