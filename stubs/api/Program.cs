@@ -41,11 +41,14 @@ JsonNode ForwardView(JsonNode forward)
 {
     var view = forward.DeepClone();
     view["bankName"] = Find("banks", "bankId", forward["bankId"])?["bankName"]?.DeepClone();
+    decimal paid = 0;
     foreach (var item in view["items"].AsArray())
     {
-        item["outstandingValue"] = Number(item["amount"]) - Paid("forwardItemId", item["forwardItemId"]);
+        var itemPaid = Paid("forwardItemId", item["forwardItemId"]);
+        item["outstandingValue"] = Number(item["amount"]) - itemPaid;
+        paid += itemPaid;
     }
-    view["outstandingValue"] = Number(forward["amount"]) - view["items"].AsArray().Sum(i => Paid("forwardItemId", i["forwardItemId"]));
+    view["outstandingValue"] = Number(forward["amount"]) - paid;
     return view;
 }
 
