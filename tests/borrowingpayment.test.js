@@ -20,8 +20,10 @@ test('for an export order, Transfer To PCINR lists the open borrowings and Save 
     const edit = await openDialogPage(page, `/transaction/editborrowingpayment?orderid=1001&refid=1001&reftype=1&companyid=${company}`,
         { refno: 'EXP-1001', contracttype: 1, orderrate: 82.75 });
     await edit.locator('#cmbBank option:text-is("State Bank")').waitFor({ state: 'attached' });
-    assert.match(await edit.locator('#txtRemittancePaymentDate').inputValue(), /^\d{4}-\d\d-\d\d$/);
-    await edit.locator('#txtRemittancePaymentDate').fill('2026-12-20');
+    // Found by its placeholder, as a user finds it: the page's script must reach this box for the default date and the borrowings.
+    const date = edit.locator('input[placeholder="Payment Date"]');
+    assert.match(await date.inputValue(), /^\d{4}-\d\d-\d\d$/);
+    await date.fill('2026-12-20');
     await edit.locator('#cmbTransferTo').selectOption('7');
     await edit.locator('#cmbBorrowing option[value="1"]').waitFor({ state: 'attached' });
     assert.deepStrictEqual(await edit.locator('#cmbBorrowing option').allTextContents(), ['Select Borrowing', 'PCINR-301']);
