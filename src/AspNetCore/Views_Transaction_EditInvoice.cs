@@ -5,7 +5,6 @@ namespace AspNetCore
     using System;
     using Microsoft.AspNetCore.Http;
     using Microsoft.AspNetCore.Mvc.Rendering;
-    using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Mvc.Razor;
     using System.Threading.Tasks;
     using Microsoft.AspNetCore.Razor.TagHelpers;

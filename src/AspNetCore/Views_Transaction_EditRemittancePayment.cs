@@ -4,7 +4,6 @@ namespace AspNetCore
 {
     #line hidden
     using System;
-    using System.Threading.Tasks;
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
